@@ -179,6 +179,188 @@ namespace TorchKit
         Dictionary<string, string> description_dictionary = new Dictionary<string, string>();
 
         /// <summary>
+        /// Reads TorchKit-config.txt, settings.txt, the setting definitions in TorchKit-settings.txt
+        /// (beside the program) and the mods folder, then builds one label and one control per
+        /// setting on its page. Restore defaults runs it again, so everything is cleared first.
+        /// </summary>
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            string torchlight_folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\runic games\\torchlight\\";
+            Dictionary<string, TableLayoutPanel> tables = new Dictionary<string, TableLayoutPanel>();
+            tables.Add("GENERAL", General_table);
+            tables.Add("AUDIO", Audio_table);
+            tables.Add("VISUALS", Visuals_table);
+            tables.Add("PERFORMANCE", Performance_table);
+            tables.Add("KEYBINDINGS", KeyBindings_table);
+            tables.Add("LOGGING", Logging_table);
+            tables.Add("MODS", Mods_table);
+
+            settings_dictionary.Clear();
+            types_dictionary.Clear();
+            category_dictionary.Clear();
+            description_dictionary.Clear();
+            controls = new List<Control>();
+            labels = new List<Control>();
+            foreach (TableLayoutPanel table in tables.Values)
+            {
+                table.Controls.Clear();
+                table.RowStyles.Clear();
+            }
+
+            // key="value" lines; every surrounding quote is dropped, since a path saved by the
+            // launch button is quoted twice.
+            torchkit_config = new Dictionary<string, string>();
+            torchkit_config["DefaultPage"] = "General";
+            torchkit_config["TorchlightPath"] = "";
+            if (File.Exists("TorchKit-config.txt"))
+            {
+                foreach (string line in File.ReadAllLines("TorchKit-config.txt"))
+                {
+                    int split = line.IndexOf('=');
+                    if (split > 0)
+                    {
+                        torchkit_config[line.Substring(0, split)] = line.Substring(split + 1).Trim('"');
+                    }
+                }
+            }
+
+            try //read settings.txt, keeping its first state as settings.bak
+            {
+                if (!File.Exists(torchlight_folder + "settings.bak"))
+                {
+                    File.Copy(torchlight_folder + "settings.txt", torchlight_folder + "settings.bak");
+                }
+                foreach (string line in File.ReadAllLines(torchlight_folder + "settings.txt", Encoding.Unicode))
+                {
+                    int split = line.IndexOf(':');
+                    if (split > 0)
+                    {
+                        settings_dictionary[line.Substring(0, split).Trim()] = line.Substring(split + 1);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("An error occured when trying to read settings.txt", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+
+            // One "NAME|TYPE|CATEGORY|description" line per known setting.
+            foreach (string line in File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + "TorchKit-settings.txt"))
+            {
+                string[] fields = line.Split(new char[] { '|' }, 4);
+                if (fields.Length == 4 && settings_dictionary.ContainsKey(fields[0]))
+                {
+                    types_dictionary[fields[0]] = fields[1];
+                    category_dictionary[fields[0]] = fields[2];
+                    description_dictionary[fields[0]] = fields[3];
+                }
+            }
+
+            // Mods come after every setting: the save loop for settings.txt skips them without
+            // moving its index on. A mod is on when mods.dat gives its folder a priority.
+            List<string> enabled_mods = new List<string>();
+            if (File.Exists(torchlight_folder + "mods\\mods.dat"))
+            {
+                string mod_folder = "";
+                foreach (string line in File.ReadAllLines(torchlight_folder + "mods\\mods.dat", Encoding.Unicode))
+                {
+                    if (line.StartsWith("<STRING>DIRECTORY:"))
+                    {
+                        mod_folder = Path.GetFileName(line.Substring(18).TrimEnd('/', '\\')).ToUpper();
+                    }
+                    else if (line.StartsWith("<INTEGER>PRIORITY:") && line.Substring(18).Trim() != "-1")
+                    {
+                        enabled_mods.Add(mod_folder);
+                    }
+                }
+            }
+            if (Directory.Exists(torchlight_folder + "mods"))
+            {
+                string[] mod_folders = Directory.GetDirectories(torchlight_folder + "mods");
+                Array.Sort(mod_folders);
+                foreach (string mod_folder in mod_folders)
+                {
+                    string mod_name = Path.GetFileName(mod_folder);
+                    settings_dictionary[mod_name] = enabled_mods.Contains(mod_name.ToUpper()) ? "1" : "0";
+                    types_dictionary[mod_name] = "BOOL";
+                    category_dictionary[mod_name] = "MODS";
+                    description_dictionary[mod_name] = mod_folder;
+                }
+            }
+
+            // controls and labels follow the order of settings_dictionary, as Save and
+            // NewSettingRequested expect.
+            foreach (KeyValuePair<string, string> kvp in settings_dictionary)
+            {
+                if (!types_dictionary.ContainsKey(kvp.Key))
+                {
+                    types_dictionary[kvp.Key] = "TEXT";
+                    category_dictionary[kvp.Key] = "GENERAL";
+                    description_dictionary[kvp.Key] = "";
+                }
+                string type = types_dictionary[kvp.Key];
+                Label label;
+                Control control;
+                if (type == "KEY" || type == "KEY*")
+                {
+                    LinkLabel link_label = new LinkLabel();
+                    link_label.LinkColor = Color.FromArgb(252, 95, 9);
+                    link_label.ActiveLinkColor = Color.Goldenrod;
+                    // Key_LinkLabel_LinkClicked puts the KEYMAP_ prefix back.
+                    link_label.Text = kvp.Key.StartsWith("KEYMAP_") ? kvp.Key.Substring(7) : kvp.Key;
+                    link_label.LinkClicked += new LinkLabelLinkClickedEventHandler(Key_LinkLabel_LinkClicked);
+                    label = link_label;
+                    // Item i is the key whose Keys value is i, as RebindKeyForm returns it; 0 is unbound.
+                    ComboBox combo_box = new ComboBox();
+                    combo_box.DropDownStyle = ComboBoxStyle.DropDownList;
+                    combo_box.Items.Add("(unbound)");
+                    for (int key_code = 1; key_code < 256; key_code++)
+                    {
+                        combo_box.Items.Add(((Keys)key_code).ToString());
+                    }
+                    combo_box.SelectedIndex = int.Parse(kvp.Value.Trim());
+                    combo_box.SelectedIndexChanged += new EventHandler(Key_ComboBox_SelectedIndexChanged);
+                    control = combo_box;
+                }
+                else
+                {
+                    label = new Label();
+                    label.ForeColor = Color.FromArgb(211, 184, 137);
+                    label.Text = kvp.Key;
+                    if (type == "BOOL")
+                    {
+                        CheckBox check_box = new CheckBox();
+                        check_box.Checked = kvp.Value.Trim() == "1";
+                        control = check_box;
+                    }
+                    else if (type == "SLD5" || type == "BYTE")
+                    {
+                        TrackBar track_bar = new TrackBar();
+                        track_bar.Maximum = type == "BYTE" ? 255 : 5;
+                        track_bar.TickFrequency = type == "BYTE" ? 16 : 1;
+                        track_bar.Value = int.Parse(kvp.Value.Trim());
+                        control = track_bar;
+                    }
+                    else
+                    {
+                        control = new TextBox();
+                        control.Text = kvp.Value;
+                    }
+                }
+                label.AutoSize = true;
+                toolTip1.SetToolTip(label, description_dictionary[kvp.Key]);
+                label.MouseEnter += new EventHandler(SettingLabel_MouseEnter);
+                TableLayoutPanel page_table = tables.ContainsKey(category_dictionary[kvp.Key]) ? tables[category_dictionary[kvp.Key]] : General_table;
+                page_table.Controls.Add(label);
+                page_table.Controls.Add(control);
+                labels.Add(label);
+                controls.Add(control);
+            }
+
+            ShowPage(torchkit_config["DefaultPage"]);
+        }
+
+        /// <summary>
         /// Binds the key chosen in the dialog to setting_name, then unbinds one other KEY setting
         /// that already used the same key. controls and labels are assumed to line up with the
         /// enumeration order of settings_dictionary.
