@@ -25,6 +25,7 @@ namespace TorchKit.Tests
         string start_folder;
         MainForm form;
         List<string> messages = new List<string>();
+        List<System.Windows.Forms.Timer> timers = new List<System.Windows.Forms.Timer>();
 
         [SetUp]
         public void SetUp()
@@ -46,6 +47,8 @@ namespace TorchKit.Tests
         [TearDown]
         public void TearDown()
         {
+            timers.ForEach(timer => timer.Dispose());
+            timers.Clear();
             foreach (Form open in new List<Form>(OpenForms()))
             {
                 open.Dispose();
@@ -70,6 +73,7 @@ namespace TorchKit.Tests
         {
             Queue<object> queue = new Queue<object>(answers);
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timers.Add(timer);
             timer.Interval = 100;
             timer.Tick += delegate
             {
