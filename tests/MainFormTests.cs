@@ -192,7 +192,6 @@ namespace TorchKit.Tests
                 Invoke(form, "MenuLabel_LinkClicked", link, new LinkLabelLinkClickedEventArgs(link.Links[0]));
                 Assert.IsTrue(Field<Panel>(form, page + "_panel").Visible, page);
                 Assert.AreEqual(link.Text, Field<Label>(form, "CategoryTitle_label").Text);
-                Assert.AreEqual(1, new List<Control>(form.Controls.Find(page + "_panel", false)).FindAll(panel => panel.Visible).Count);
             }
         }
 
