@@ -288,6 +288,15 @@ namespace TorchKit
                 }
             }
 
+            // A KEY setting's ComboBox item i is the key whose Keys value is i, as RebindKeyForm
+            // returns it; 0 is unbound.
+            object[] key_names = new object[256];
+            key_names[0] = "(unbound)";
+            for (int key_code = 1; key_code < 256; key_code++)
+            {
+                key_names[key_code] = ((Keys)key_code).ToString();
+            }
+
             // controls and labels follow the order of settings_dictionary, as Save and
             // NewSettingRequested expect.
             foreach (KeyValuePair<string, string> kvp in settings_dictionary)
@@ -310,14 +319,9 @@ namespace TorchKit
                     link_label.Text = kvp.Key.StartsWith("KEYMAP_") ? kvp.Key.Substring(7) : kvp.Key;
                     link_label.LinkClicked += new LinkLabelLinkClickedEventHandler(Key_LinkLabel_LinkClicked);
                     label = link_label;
-                    // Item i is the key whose Keys value is i, as RebindKeyForm returns it; 0 is unbound.
                     ComboBox combo_box = new ComboBox();
                     combo_box.DropDownStyle = ComboBoxStyle.DropDownList;
-                    combo_box.Items.Add("(unbound)");
-                    for (int key_code = 1; key_code < 256; key_code++)
-                    {
-                        combo_box.Items.Add(((Keys)key_code).ToString());
-                    }
+                    combo_box.Items.AddRange(key_names);
                     combo_box.SelectedIndex = int.Parse(kvp.Value.Trim());
                     combo_box.SelectedIndexChanged += new EventHandler(Key_ComboBox_SelectedIndexChanged);
                     control = combo_box;
