@@ -520,7 +520,7 @@ namespace TorchKit
                             || (openFileDialog1.FileName.ToLower().EndsWith("torchlight-wt.exe")))
                         {
                             psi.FileName = openFileDialog1.FileName;
-                            if (psi.FileName.EndsWith("torchlight-wt.exe"))
+                            if (psi.FileName.ToLower().EndsWith("torchlight-wt.exe"))
                             {
                                 psi.Arguments = "/launchgc /src desktop";
                             }

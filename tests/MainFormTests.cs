@@ -67,7 +67,8 @@ namespace TorchKit.Tests
 
         /// <summary>
         /// Answers the next dialogs in turn: a DialogResult closes a message box with it (its text
-        /// goes to messages), a Keys value is pressed in the rebind dialog.
+        /// goes to messages), a Keys value is pressed in the rebind dialog, a path is opened in the
+        /// file dialog.
         /// </summary>
         void Answer(params object[] answers)
         {
@@ -87,6 +88,11 @@ namespace TorchKit.Tests
                     if (dialog is RebindKeyForm)
                     {
                         Invoke(dialog, "RebindKeyForm_KeyDown", dialog, new KeyEventArgs((Keys)answer));
+                    }
+                    else if (answer is string)
+                    {
+                        dialog.ActiveControl.Text = (string)answer;
+                        ((Button)dialog.AcceptButton).PerformClick();
                     }
                     else
                     {
@@ -305,29 +311,52 @@ namespace TorchKit.Tests
             Assert.AreEqual((int)Keys.F1, ((ComboBox)Setting("FKEYMAP_QUICKSLOT1")).SelectedIndex);
         }
 
-        [Test]
-        public void Launch_StartsTheConfiguredGameStoresItsPathAndCloses()
+        /// <summary>A copy of the game's stand-in under the given name; LaunchLog waits for its record.</summary>
+        string Game(string name)
         {
-            string game = Path.Combine(folder, "games", "torchlight-wt.exe");
+            string game = Path.Combine(folder, "games", name);
             Directory.CreateDirectory(Path.GetDirectoryName(game));
             File.Copy(Path.Combine(stubs, "torchlight.exe"), game);
             System.Diagnostics.Process.Start("chmod", "+x \"" + game + "\"").WaitForExit();
-            File.WriteAllText("TorchKit-config.txt", "DefaultPage=\"General\"\r\nTorchlightPath=\"" + game + "\"\r\n");
-            Start();
-            Answer(DialogResult.Yes);
-            Click("LaunchTorchlight_button");
+            return game;
+        }
 
+        string LaunchLog()
+        {
             string log = Path.Combine(folder, "games", "stub-launches.log");
             for (int tries = 0; tries < 100 && !File.Exists(log); tries++)
             {
                 Thread.Sleep(100);
             }
-            StringAssert.Contains(game + " /launchgc /src desktop", File.ReadAllText(log));
+            return File.ReadAllText(log);
+        }
+
+        [Test]
+        public void Launch_StartsTheConfiguredGameStoresItsPathAndCloses()
+        {
+            string game = Game("torchlight-wt.exe");
+            File.WriteAllText("TorchKit-config.txt", "DefaultPage=\"General\"\r\nTorchlightPath=\"" + game + "\"\r\n");
+            Start();
+            Answer(DialogResult.Yes);
+            Click("LaunchTorchlight_button");
+
+            StringAssert.Contains(game + " /launchgc /src desktop", LaunchLog());
             StringAssert.Contains("TorchlightPath=\"\"" + game + "\"\"", File.ReadAllText("TorchKit-config.txt"));
             Assert.IsTrue(form.IsDisposed || !form.Visible);
 
             Start();
             Assert.AreEqual(game, Field<Dictionary<string, string>>(form, "torchkit_config")["TorchlightPath"]);
+        }
+
+        [Test]
+        public void Launch_BrowsedWebStoreLauncherInCapitals_GetsItsArguments()
+        {
+            string game = Game("Torchlight-WT.exe");
+            Start();
+            Answer(game, DialogResult.Yes);
+            Click("LaunchTorchlight_button");
+
+            StringAssert.Contains(game + " /launchgc /src desktop", LaunchLog());
         }
     }
 }
