@@ -463,7 +463,7 @@ namespace TorchKit
 
                 // torchkit_config must hold a TorchlightPath entry; an empty value skips to the
                 // registry branches.
-                if ((torchkit_config["TorchlightPath"] != "") && File.Exists(torchkit_config["TorchlightPath"]))
+                if ((torchkit_config["TorchlightPath"] != "") && (File.Exists(torchkit_config["TorchlightPath"]) || File.Exists(torchkit_config["TorchlightPath"] + "\\torchlight.exe")))
                 {
                     psi.FileName = torchkit_config["TorchlightPath"].ToLower();
                     if (File.Exists(psi.FileName))
