@@ -472,6 +472,10 @@ namespace TorchKit
                         {
                             psi.Arguments = "/launchgc /src desktop";
                         }
+                        else if (psi.FileName.EndsWith("steam.exe"))
+                        {
+                            psi.Arguments = "-applaunch 41500";
+                        }
                         found_install = true;
                     }
                     else if (File.Exists(psi.FileName + "\\torchlight.exe"))

@@ -349,6 +349,18 @@ namespace TorchKit.Tests
         }
 
         [Test]
+        public void Launch_AStoredSteamClientStartsTheGameAgain()
+        {
+            string steam = Game("steam.exe");
+            File.WriteAllText("TorchKit-config.txt", "DefaultPage=\"General\"\r\nTorchlightPath=\"\"" + steam + "\"\"\r\n");
+            Start();
+            Answer(DialogResult.Yes);
+            Click("LaunchTorchlight_button");
+
+            StringAssert.Contains(steam + " -applaunch 41500", LaunchLog());
+        }
+
+        [Test]
         public void Launch_BrowsedWebStoreLauncherInCapitals_GetsItsArguments()
         {
             string game = Game("Torchlight-WT.exe");
