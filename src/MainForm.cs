@@ -372,10 +372,8 @@ namespace TorchKit
         private void NewSettingRequested(string setting_name, int new_key_ascii)
         {
             int index = 0;
-            KeyValuePair<string, string> setting_pair;
-            foreach (KeyValuePair<string, string> kvp in settings_dictionary)
+            foreach (KeyValuePair<string, string> setting_pair in settings_dictionary)
             {
-                setting_pair = kvp;
                 if (setting_pair.Key == setting_name)
                 {
                     ((ComboBox)controls[index]).SelectedIndex = new_key_ascii;
@@ -389,10 +387,8 @@ namespace TorchKit
             // entry, so every KEY setting is checked for the conflict.
             int setting_index = index;
             index = 0;
-            string message;
-            foreach (KeyValuePair<string, string> kvp in settings_dictionary)
+            foreach (KeyValuePair<string, string> setting_pair in settings_dictionary)
             {
-                setting_pair = kvp;
                 if (types_dictionary[setting_pair.Key] == "KEY")
                 {
                     if (index != setting_index)
@@ -403,8 +399,7 @@ namespace TorchKit
                         {
                             ((ComboBox)controls[index]).SelectedIndex = 0;
                             ((LinkLabel)labels[index]).LinkColor = Color.Red;
-                            message = ((LinkLabel)labels[index]).Text;
-                            MessageBox.Show("Warning:\nThe setting '" + message + "' is no longer bound!", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            MessageBox.Show("Warning:\nThe setting '" + ((LinkLabel)labels[index]).Text + "' is no longer bound!", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             break;
                         }
                     }
@@ -622,7 +617,6 @@ namespace TorchKit
 
                 int index;
                 string settings_to_save;
-                KeyValuePair<string, string> setting_pair;
                 string type;
 
                 try //write out settings.txt
@@ -631,9 +625,8 @@ namespace TorchKit
                     settings_to_save = "";
                     // Entries in the MODS category go only to mods.dat. Each other line is written
                     // as "NAME :value".
-                    foreach (KeyValuePair<string, string> kvp in settings_dictionary)
+                    foreach (KeyValuePair<string, string> setting_pair in settings_dictionary)
                     {
-                        setting_pair = kvp;
                         if (category_dictionary.ContainsKey(setting_pair.Key) && category_dictionary[setting_pair.Key] == "MODS")
                         {
                             continue;
@@ -722,9 +715,8 @@ namespace TorchKit
                     settings_to_save += "[MODS]\r\n<BOOL>CHECKFORNEW:true\r\n";
                     index = -1;
                     int priority = 0;
-                    foreach (KeyValuePair<string, string> kvp in settings_dictionary)
+                    foreach (KeyValuePair<string, string> setting_pair in settings_dictionary)
                     {
-                        setting_pair = kvp;
                         index++;
                         if (!category_dictionary.ContainsKey(setting_pair.Key) || category_dictionary[setting_pair.Key] != "MODS")
                         {
