@@ -156,7 +156,7 @@ namespace TorchKit
             DialogResult res = rb.ShowDialog(this);
             if (res == DialogResult.OK)
             {
-                var new_key_ascii = rb.GetIntValue();
+                var new_key_code = rb.GetIntValue();
                 ((LinkLabel)sender).LinkColor = Color.Gold;
                 string setting_name = ((LinkLabel)sender).Text;
                 // Setting names starting with FKEYMAP_ are used as they are; any other label text
@@ -165,7 +165,7 @@ namespace TorchKit
                 {
                     setting_name = "KEYMAP_" + ((LinkLabel)sender).Text;
                 }
-                NewSettingRequested(setting_name, new_key_ascii);
+                NewSettingRequested(setting_name, new_key_code);
             }
         }
 
@@ -369,14 +369,14 @@ namespace TorchKit
         /// that already used the same key. controls and labels are assumed to line up with the
         /// enumeration order of settings_dictionary.
         /// </summary>
-        private void NewSettingRequested(string setting_name, int new_key_ascii)
+        private void NewSettingRequested(string setting_name, int new_key_code)
         {
             int index = 0;
             foreach (KeyValuePair<string, string> setting_pair in settings_dictionary)
             {
                 if (setting_pair.Key == setting_name)
                 {
-                    ((ComboBox)controls[index]).SelectedIndex = new_key_ascii;
+                    ((ComboBox)controls[index]).SelectedIndex = new_key_code;
                     ((ComboBox)controls[index]).Update();
                     break;
                 }
@@ -395,7 +395,7 @@ namespace TorchKit
                     {
                         // A clash sets the other setting to index 0 (unbound), colours its label
                         // red and warns. The break means at most one clash is cleared per rebind.
-                        if (((ComboBox)controls[index]).SelectedIndex == new_key_ascii)
+                        if (((ComboBox)controls[index]).SelectedIndex == new_key_code)
                         {
                             ((ComboBox)controls[index]).SelectedIndex = 0;
                             ((LinkLabel)labels[index]).LinkColor = Color.Red;

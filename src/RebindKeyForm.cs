@@ -9,7 +9,7 @@ namespace TorchKit
     /// </summary>
     public class RebindKeyForm : Form
     {
-        private int new_key_ascii;
+        private int new_key_code;
 
         public RebindKeyForm(object sender)
         {
@@ -23,7 +23,7 @@ namespace TorchKit
         /// </summary>
         public int GetIntValue()
         {
-            return new_key_ascii;
+            return new_key_code;
         }
 
         private void RebindKeyForm_KeyDown(object sender, KeyEventArgs e)
@@ -33,7 +33,7 @@ namespace TorchKit
                 DialogResult = DialogResult.Cancel;
                 return;
             }
-            new_key_ascii = (int)e.KeyCode;
+            new_key_code = (int)e.KeyCode;
             DialogResult = DialogResult.OK;
         }
 
