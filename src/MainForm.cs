@@ -757,11 +757,11 @@ namespace TorchKit
         /// </summary>
         private bool MouseIsOverControl(object control)
         {
-            Point scn1 = PointToScreen(((PictureBox)control).Location);
-            bool outside = Cursor.Position.X < scn1.X
-                    || Cursor.Position.X > scn1.X + ((PictureBox)control).Width
-                    || Cursor.Position.Y < scn1.Y
-                    || Cursor.Position.Y > scn1.Y + ((PictureBox)control).Height;
+            Point screen_location = PointToScreen(((PictureBox)control).Location);
+            bool outside = Cursor.Position.X < screen_location.X
+                    || Cursor.Position.X > screen_location.X + ((PictureBox)control).Width
+                    || Cursor.Position.Y < screen_location.Y
+                    || Cursor.Position.Y > screen_location.Y + ((PictureBox)control).Height;
             if (!outside) //if the mouse is inside the control at mouse up
             {
                 return true;
@@ -773,10 +773,10 @@ namespace TorchKit
         {
             string sPathToOpen = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\runic games\\torchlight\\mods\\";
             // The folder is opened through explorer.exe under the WINDIR folder.
-            string sProgramExe = Environment.GetEnvironmentVariable("WINDIR");
+            string sWindowsFolder = Environment.GetEnvironmentVariable("WINDIR");
 
             Process p = new Process();
-            p.StartInfo.FileName = sProgramExe + "\\explorer.exe";
+            p.StartInfo.FileName = sWindowsFolder + "\\explorer.exe";
             p.StartInfo.Arguments = sPathToOpen;
             p.Start();
         }
