@@ -752,16 +752,15 @@ namespace TorchKit
 
         /// <summary>
         /// Converts the control's Location with the form's PointToScreen, which only fits when the
-        /// control sits directly on the form. The control must be a PictureBox. The edges count as
-        /// inside.
+        /// control sits directly on the form. The edges count as inside.
         /// </summary>
-        private bool MouseIsOverControl(object control)
+        private bool MouseIsOverControl(PictureBox control)
         {
-            Point screen_location = PointToScreen(((PictureBox)control).Location);
+            Point screen_location = PointToScreen(control.Location);
             bool outside = Cursor.Position.X < screen_location.X
-                    || Cursor.Position.X > screen_location.X + ((PictureBox)control).Width
+                    || Cursor.Position.X > screen_location.X + control.Width
                     || Cursor.Position.Y < screen_location.Y
-                    || Cursor.Position.Y > screen_location.Y + ((PictureBox)control).Height;
+                    || Cursor.Position.Y > screen_location.Y + control.Height;
             if (!outside) //if the mouse is inside the control at mouse up
             {
                 return true;
